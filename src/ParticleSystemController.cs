@@ -38,9 +38,6 @@ namespace HutongGames.PlayMaker.Actions {
             }
             switch (particleEvent) {
                 case ParticleEventType.Start:
-                    // Clearing first removes live particles so the effect restarts from empty;
-                    // with everyFrame set, it clears and replays on every frame.
-                    particleSystem.Clear();
                     particleSystem.Play();
                     break;
                 case ParticleEventType.Stop:
