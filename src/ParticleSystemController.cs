@@ -3,7 +3,7 @@ using UnityEngine;
 namespace HutongGames.PlayMaker.Actions {
 
     [TooltipAttribute("Calls methods on a particle system.")]
-    [ActionCategoryAttribute(ActionCategory.Lights)]
+    [ActionCategoryAttribute(ActionCategory.Effects)]
     public class ParticleSystemController : FsmStateAction {
         [TooltipAttribute("Target particle system.")]
         [RequiredFieldAttribute]

@@ -2,7 +2,7 @@
 using System;
 
 namespace HutongGames.PlayMaker {
-    public enum ActionCategory { Lights }
+    public enum ActionCategory { Effects }
     public class TooltipAttribute : Attribute { public TooltipAttribute(string text) { } }
     public class ActionCategoryAttribute : Attribute { public ActionCategoryAttribute(ActionCategory category) { } }
     public class RequiredFieldAttribute : Attribute { }
